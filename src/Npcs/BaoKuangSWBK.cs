@@ -1,0 +1,19 @@
+using Util;
+using MasterServerLib.Interface;
+using MasterServerLib.Models;
+
+namespace MasterServerLib.Npcs
+{
+    public class BaoKuangSWBK : DefaultNpc, INpcWrapper
+    {
+        public void onClick(INPC npc, IPlayerChar pc)
+        {
+            // A click without a player character does nothing.
+            if (pc != null)
+            {
+                // 231 is the quest-info id this NPC shows.
+                pc.Interact(npc, "NPC_QuestInfo", "", 231);
+            }
+        }
+    }
+}

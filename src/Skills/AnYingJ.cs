@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using MasterServerLib.Interface;
+using Util;
+namespace MasterServerLib.Skills
+{
+    public class AnYingJ : DefaultSkill, ISkillWrapper
+    {
+        public Dictionary<string, object> Damage(IFieldObject attacker, IFieldObject target, ISkill skill, int levelFirst, int levelLast, double ratio)
+        {
+            Dictionary<string, object> dmgResult = new Dictionary<string, object>();
+            // Uses levelLast directly, not the average of the two levels.
+            dmgResult = AnYingJian_Damage_Value(attacker, target, skill, levelLast);
+
+            return dmgResult;
+        }
+
+        public Dictionary<string, object> AnYingJian_Damage_Value(IFieldObject attacker, IFieldObject target, ISkill skill, int level)
+        {
+            Dictionary<string, object> outDmgResult = new Dictionary<string, object>();
+            outDmgResult = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
+            int atkCAL_DAMAGE = (int)outDmgResult["atkCAL_DAMAGE"];
+            int pureCAL_DAMAGE = (int)outDmgResult["pureCAL_DAMAGE"];
+
+            double atkParam = skill.AtkParam;
+            double purAtkParam = skill.PureAtkParam;
+            double mySkillParam = skill.DamageParam;
+            double skillBonus = 0;
+
+            // With level 10 and DamageParam 1000 the bonus is about 526.3. It is divided by 1000
+            // and has no minimum floor.
+            skillBonus = (mySkillParam * (0.31764 * (0.3 * Math.Pow((double)level, 2.85) + 50 * (double)level) + 300)) / 1000.0;
+
+            // Normal and pure damage are each scaled by their own multiplier, then the bonus is
+            // added.
+            double normalPower = (double)atkCAL_DAMAGE * atkParam + (double)pureCAL_DAMAGE * purAtkParam + skillBonus;
+
+            // The ratio is in ten-thousandths, then the flat reduction is subtracted; the result
+            // may be negative.
+            normalPower = normalPower * (1 - (double)target.Nature.EFF_DDAMAGE_RATIO / 10000.0)
+                - (double)target.Nature.EFF_DDAMAGE_VALUE;
+            normalPower = Math.Floor(normalPower);
+            outDmgResult["is_dodge"] = false;
+
+            if ((bool)outDmgResult["is_dodge"])
+            {
+                outDmgResult["damage"] = 0;
+            }
+            else if ((bool)outDmgResult["is_critical"])
+            {
+                // The crit multiple is per mille, e.g. 1500 gives 1.5 times the damage, floored.
+                outDmgResult["damage"] = (int)Math.Floor((double)normalPower * ((double)attacker.Nature.REG_CRIT_MULTIPLE) / 1000.0);
+            }
+            else
+            {
+                outDmgResult["damage"] = (int)normalPower;
+            }
+            return outDmgResult;
+        }
+
+    }
+}
