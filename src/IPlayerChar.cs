@@ -25,7 +25,7 @@ namespace MasterServerLib
         /// <summary>
         /// The overload with a sender names the object that sent the message.
         /// </summary>
-        void Interact(IFieldObject sender, string message, string argString, int argInt, float argFloat);
+        void Interact(IFieldObject sender, string message, string argString, int argInt, float argFloat = 0);
 
         void Interact(string message, string argString, int argInt, float argFloat);
 

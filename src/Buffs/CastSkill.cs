@@ -1,8 +1,6 @@
 using MasterServerLib;
-using MasterServerLib.Handler.Attacks;
 using Util;
 using MasterServerLib.Interface;
-using MasterServerLib.Roguelike.LogToFile;
 namespace MasterServerLib.Buffs
 {
     //动态更改技能效果类buff包括：施放技能，动态改变技能

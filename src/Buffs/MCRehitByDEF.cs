@@ -1,7 +1,6 @@
 using System;
 using Util;
 using MasterServerLib.Interface;
-using MasterServerLib.Models;
 using MasterServerLib.Skills;
 
 namespace MasterServerLib.Buffs

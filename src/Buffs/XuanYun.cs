@@ -1,5 +1,4 @@
 using Util;
-using MasterServerLib.Handler.Attacks;
 
 using MasterServerLib.Interface;
 

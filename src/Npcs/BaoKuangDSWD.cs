@@ -1,6 +1,5 @@
 using Util;
 using MasterServerLib.Interface;
-using MasterServerLib.Models;
 
 namespace MasterServerLib.Npcs
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Util;
 using MasterServerLib.Interface;
-using MasterServerLib.Models;
 
 namespace MasterServerLib.Skills
 {

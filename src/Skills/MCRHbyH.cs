@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Util;
 using MasterServerLib.Interface;
-using MasterServerLib.Models;
 
 namespace MasterServerLib.Skills
 {

@@ -1,0 +1,18 @@
+using Util;
+using MasterServerLib.Interface;
+
+namespace MasterServerLib.Npcs
+{
+    public class LianMSWXE : DefaultNpc, INpcWrapper
+    {
+        public void onClick(INPC npc, IPlayerChar pc)
+        {
+            // A click without a player character does nothing.
+            if (pc != null)
+            {
+                // 234 is the quest-info id this NPC shows.
+                pc.Interact(npc, "NPC_QuestInfo", "", 234);
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using MasterServerLib;
+using Util;
+using DataProperty;
+using System.Net.Sockets;
+using MasterServerLib.Interface;
+
+namespace MasterServerLib.Npcs
+{
+    ///<summary>
+    ///Wrapper for NPC_ShuiGuoSR, ShuiGuoSR.xml
+    ///</summary>
+    public class ShuiGuoSR: DefaultNpc, MasterServerLib.Interface.INpcWrapper
+    {
+        /// <summary>
+        /// Clicking opens the quest info dialog with argument 6; nothing happens when no player is
+        /// passed.
+        /// </summary>
+        public void onClick(INPC npc, IPlayerChar pc)
+        {
+            if (pc != null)
+            {
+                pc.Interact(npc, "NPC_QuestInfo", "", 6, 0);
+            }
+        }
+    }
+}
