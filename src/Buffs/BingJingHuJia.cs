@@ -79,9 +79,9 @@ namespace MasterServerLib.Buffs
         public void onSkillAfter()
         {
            
-            // Reads HIT_DAMAGE here too, not SKILL_DAMAGE.
-            if (owner.GetInt("HIT_DAMAGE")>0)
-                owner.CreatPKS(buff.Skill.Id, this.owner.type, this.owner.Instance_id, this.owner.AttackerType, this.owner.Attacker_Id, this.owner.GetInt("HIT_DAMAGE"), buff.Id);
+            // Skill hits are checked through SKILL_DAMAGE, plain hits through HIT_DAMAGE.
+            if (owner.GetInt("SKILL_DAMAGE")>0)
+                owner.CreatPKS(buff.Skill.Id, this.owner.type, this.owner.Instance_id, this.owner.AttackerType, this.owner.Attacker_Id, this.owner.GetInt("SKILL_DAMAGE"), buff.Id);
             
 
         }

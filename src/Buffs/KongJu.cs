@@ -30,13 +30,14 @@ namespace MasterServerLib.Buffs
         }
 
         /// <summary>
-        /// On refresh the locks are renewed too; movement lock is not renewed here.
+        /// On refresh all four locks are renewed too.
         /// </summary>
         public void ResetKeepTime()
         {
             keepTime = 0;
             owner.SetNotAttack(this.buff.DurationTime);
             owner.SetNotSkill(this.buff.DurationTime);
+            owner.SetNotMove(this.buff.DurationTime);
             owner.SetNotUseItem(this.buff.DurationTime);
         }
 

@@ -6,7 +6,7 @@ using MasterServerLib.Skills;
 namespace MasterServerLib.Buffs
 {
     /// <summary>
-    /// Passive that casts skill 9032 through the caster on every normal hit, with no chance roll.
+    /// Passive that casts skill 9034 through the caster on every normal hit, with no chance roll.
     /// </summary>
     public class MCSpurtbyATK : DefaultBuff, IBuffWrapper
     {
@@ -31,7 +31,7 @@ namespace MasterServerLib.Buffs
         public void Spurt()
         {
             // SkillId must be set before BuffCastSkill, which reads it from the buff's Memory.
-            buff.Memory.SkillId = 9032;
+            buff.Memory.SkillId = 9034;
             buff.Caster.BuffCastSkill(buff);
         }
 

@@ -20,6 +20,8 @@ namespace MasterServerLib.Buffs
             // no new debuffs.
             owner.Dissipate(999, true);   //驱散所有增益
             owner.SetImmunityDebuff(buff.DurationTime);       //设置免疫负面状态时间
+            firstX = buff.Caster.Position.X;
+            firstY = buff.Caster.Position.Y;
         }
         public void onUpdate(float deltaTime)
         {
