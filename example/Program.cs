@@ -76,6 +76,7 @@ public static class Program
         Field field = new Field();
         PlayerChar caster = field.Add(new PlayerChar { Name = "caster", Nature = NewNature() });
         FieldObject owner = field.Add(new FieldObject { Name = "owner", type = TYPE.宠物, Owner = caster, Position = new Vec2(1, 0), Nature = NewNature() });
+        owner.SetAttackerId(caster.type, caster.Instance_id);
         Skill skill = new Skill { Id = 1 };
         Buff buff = new Buff(buffId, Buff.Ids.FirstOrDefault(k => k.Value == buffId).Key ?? "buff", caster, owner, skill, 1, 1) { Target = owner };
         Dictionary<string, FieldObject> objects = new Dictionary<string, FieldObject> { { "caster", caster }, { "owner", owner } };
