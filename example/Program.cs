@@ -157,9 +157,12 @@ public static class Program
                     obj.SetInt(parts[1], int.Parse(option.Value));
                 continue;
             }
-            PropertyInfo property = targets.Select(t => t.GetType().GetProperty(option.Key)).FirstOrDefault(p => p != null && p.CanWrite);
-            if (property != null)
-                property.SetValue(targets.First(t => t.GetType().GetProperty(option.Key) == property), Convert(option.Value, property.PropertyType));
+            object target = targets.FirstOrDefault(t => t.GetType().GetProperty(option.Key)?.CanWrite == true);
+            if (target != null)
+            {
+                PropertyInfo property = target.GetType().GetProperty(option.Key);
+                property.SetValue(target, Convert(option.Value, property.PropertyType));
+            }
             else if (!new[] { "seconds", "apply", "levelFirst", "levelLast", "ratio" }.Contains(option.Key))
                 Console.WriteLine("unknown key " + option.Key);
         }
