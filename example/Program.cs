@@ -17,8 +17,6 @@ using Util;
 
 public static class Program
 {
-    private const float Tick = 0.1f;
-
     public static int Main(string[] args)
     {
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
@@ -178,8 +176,7 @@ public static class Program
     private static void Run(Field field, Dictionary<string, string> options)
     {
         float seconds = options.ContainsKey("seconds") ? float.Parse(options["seconds"]) : 3;
-        for (int i = 0; i < Math.Round(seconds / Tick); i++)
-            field.Update(Tick);
+        field.Run(seconds);
         Print(field);
         Console.WriteLine("after {0} s:", seconds);
     }

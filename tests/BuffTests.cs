@@ -28,12 +28,6 @@ public class BuffTests
         return buff;
     }
 
-    private void Run(float seconds)
-    {
-        for (int i = 0; i < Math.Round(seconds / 0.1f); i++)
-            field.Update(0.1f);
-    }
-
     private int Logged(string text)
     {
         return field.Log.Count(l => l.Contains(text));
@@ -45,7 +39,7 @@ public class BuffTests
         Buff buff = Start(48, b => b.DurationTime = 1);
         Assert.Equal(CharacterState.Stun, owner.State);
         Assert.True(owner.isNotMove && owner.isNotSkill);
-        Run(1.5f);
+        field.Run(1.5f);
         Assert.DoesNotContain(buff, owner.Buffs);
         Assert.False(owner.isNotMove || owner.isNotSkill);
         Assert.Equal(1, Logged("SetEnemy 玩家#" + caster.Instance_id));
@@ -66,7 +60,7 @@ public class BuffTests
     {
         Start(53, b => { b.Damage = 40; b.DurationTime = 1; });
         Assert.Equal(40, owner.Nature.EFF_DEF_VALUE);
-        Run(1.5f);
+        field.Run(1.5f);
         Assert.Empty(owner.Buffs);
         Assert.Equal(0, owner.Nature.EFF_DEF_VALUE);
     }
@@ -76,7 +70,7 @@ public class BuffTests
     {
         owner.Nature.CAL_HP = 500;
         Start(154, b => { b.Damage = 30; b.DurationTime = 0.45f; });
-        Run(1);
+        field.Run(1);
         Assert.Equal(650, owner.Nature.CAL_HP);
         Assert.Empty(owner.Buffs);
     }
@@ -132,10 +126,10 @@ public class BuffTests
         skill.KnockFlyBreakType = 1;
         caster.Position = new Vec2(5, 5);
         Buff buff = Start(311, b => { b.DurationTime = 5; b.Split_Count = 3; b.Split_Tick = 0.1; });
-        Run(0.1f);
+        field.Run(0.1f);
         Assert.Contains(buff, owner.Buffs);
         caster.Position = new Vec2(8, 9);
-        Run(0.1f);
+        field.Run(0.1f);
         Assert.DoesNotContain(buff, owner.Buffs);
     }
 
@@ -145,9 +139,9 @@ public class BuffTests
         Skill fear = Skill.ByClassName("KongJuALN");
         fear.SkillParam1 = 2;
         owner.AddBuff("KongJu", caster, owner, fear, 1, 1, 1);
-        Run(1.5f);
+        field.Run(1.5f);
         owner.AddBuff("KongJu", caster, owner, fear, 1, 1, 1);
-        Run(1);
+        field.Run(1);
         Assert.Single(owner.Buffs);
         Assert.True(owner.isNotMove && owner.isNotSkill);
     }

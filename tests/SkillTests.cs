@@ -44,12 +44,6 @@ public class SkillTests
         return skill;
     }
 
-    private void Run(float seconds)
-    {
-        for (int i = 0; i < Math.Round(seconds / 0.1f); i++)
-            field.Update(0.1f);
-    }
-
     private List<string> Logged(string text)
     {
         return field.Log.Where(l => l.Contains(text)).ToList();
@@ -93,9 +87,9 @@ public class SkillTests
         Cast(skill, 1, 1);
         // DEF: at least level + SkillParam2; HuiXue: at least level + DamageParam a tick
         Assert.Equal(41, attacker.Nature.EFF_DEF_VALUE);
-        Run(0.5f);
+        field.Run(0.5f);
         Assert.Equal(9000 + 5 * 31, attacker.Nature.CAL_HP);
-        Run(2);
+        field.Run(2);
         Assert.Empty(attacker.Buffs);
         Assert.Equal(0, attacker.Nature.EFF_DEF_VALUE);
     }
@@ -104,7 +98,7 @@ public class SkillTests
     public void CastSkillBuffRecastsSixTimesATickApart()
     {
         Cast(NewSkill("LianShe"), 1, 1);
-        Run(1);
+        field.Run(1);
         List<string> casts = Logged("BuffCastSkill skill=22050 target=" + target.Instance_id);
         Assert.Equal(new[] { "[0.1]", "[0.2]", "[0.3]", "[0.4]", "[0.5]", "[0.6]" }, casts.Select(l => l.Substring(0, 5)));
         Assert.Empty(attacker.Buffs);
@@ -116,12 +110,12 @@ public class SkillTests
         Skill skill = NewSkill("LianShe");
         skill.NotSkillBreakType = 1;
         Cast(skill, 1, 1);
-        Run(0.2f);
+        field.Run(0.2f);
         attacker.SetNotSkill(5);
-        Run(0.1f);
+        field.Run(0.1f);
         Assert.Empty(attacker.Buffs);
         int casts = Logged("BuffCastSkill").Count;
-        Run(1);
+        field.Run(1);
         Assert.True(casts < 6);
         Assert.Equal(casts, Logged("BuffCastSkill").Count);
     }
@@ -133,9 +127,9 @@ public class SkillTests
         Derive derive = field.Objects.OfType<Derive>().Single();
         Assert.Same(attacker, derive.Owner);
         Assert.Equal(80, derive.Buffs.Single().Id);
-        Run(9.5f);
+        field.Run(9.5f);
         Assert.True(derive.isAutoAttack);
-        Run(1);
+        field.Run(1);
         Assert.DoesNotContain(derive, field.Objects);
         Assert.Empty(derive.Buffs);
     }

@@ -50,6 +50,15 @@ namespace GameServer
                 obj.CountDown(dt);
         }
 
+        /// <summary>
+        /// Ticks of 0.1 s for the given seconds.
+        /// </summary>
+        public void Run(float seconds)
+        {
+            for (int i = 0; i < Math.Round(seconds / 0.1f); i++)
+                Update(0.1f);
+        }
+
         public static float Distance(Vec2 a, Vec2 b)
         {
             return MathF.Sqrt((a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y));
