@@ -75,6 +75,52 @@ public class BuffTests
         Assert.Empty(owner.Buffs);
     }
 
+    [Theory]
+    [InlineData(80)]
+    [InlineData(215)]
+    [InlineData(216)]
+    [InlineData(217)]
+    [InlineData(311)]
+    [InlineData(313)]
+    [InlineData(314)]
+    [InlineData(318)]
+    [InlineData(330)]
+    [InlineData(331)]
+    public void TickedBuffCountsWholeTicksTowardsItsDuration(int id)
+    {
+        Buff buff = Start(id, b => { b.DurationTime = 2; b.Split_Tick = 1; b.Split_Count = 100; b.BuffCastSkillInput = new Vec2(100, 100); });
+        field.Run(2);
+        Assert.Contains(buff, owner.Buffs);
+        field.Run(2);
+        Assert.DoesNotContain(buff, owner.Buffs);
+    }
+
+    [Fact]
+    public void ReXueTakesTheOwnersReductionInTenThousandths()
+    {
+        owner.Nature.EFF_DDAMAGE_RATIO = 2000;
+        Start(94, b => b.Damage = 50);
+        // a tenth of 1000 HP, less 20%
+        Assert.Equal(1, Logged("damage=80 buff=94"));
+    }
+
+    [Fact]
+    public void McStrikeBackTakesTheTargetsReductionInTenThousandths()
+    {
+        owner.Target = caster;
+        caster.Nature.EFF_DDAMAGE_RATIO = 2000;
+        owner.Nature.PRO_DODGE = 100;
+        owner.SetInt("HIT_DAMAGE", 80);
+        Start(9036, b => b.ParamList = new List<float> { 500 });
+        Start(9050, b => b.ParamList = new List<float> { 500 });
+        field.Run(0.1f);
+        owner.BuffApply("onHit_After");
+        owner.BuffApply("onDodge");
+        // 5% of twice the stat (defence 100, dodge 100), less 20%
+        Assert.Equal(1, Logged("damage=8 buff=9036"));
+        Assert.Equal(1, Logged("damage=8 buff=9050"));
+    }
+
     [Fact]
     public void ReflectAnswersAHitThatDealtDamage()
     {

@@ -23,7 +23,7 @@ namespace MasterServerLib.Buffs
                 // duration.
                 if(keepTime<durationTime)
                     {
-                    keepTime += deltaTime;
+                    keepTime += elaspedTime;
                         IFieldObject _target = owner.GetTarget();
                         if (_target == null || _target.IsState_Dead)
                         {

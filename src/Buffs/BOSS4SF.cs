@@ -24,12 +24,13 @@ namespace MasterServerLib.Buffs
             if (buff.Skill.NotSkillBreakType == 1 && owner.isNotSkill)
             {
                 owner.BuffRemove(buff);
+                return;
             }
-            else if (buff.Skill.KnockFlyBreakType == 1 && this.firstX != buff.Caster.Position.X && this.firstY != buff.Caster.Position.Y)
+            else if (buff.Skill.KnockFlyBreakType == 1 && (this.firstX != buff.Caster.Position.X || this.firstY != buff.Caster.Position.Y))
             {
                 owner.BuffRemove(buff);
+                return;
             }
-            // Removal above does not return, so the tick logic still runs in the same update.
             this.elaspedTime += deltaTime;
             if (this.elaspedTime >= this.tick)
             {

@@ -35,9 +35,10 @@ namespace MasterServerLib.Buffs
           
             //非技能释放打断技能 或 玩家被击退时移动打断技能
             if ((buff.Skill.NotSkillBreakType == 1 && owner.isNotSkill) ||
-                ((buff.Skill.KnockFlyBreakType == 1) && ((firstX != buff.Caster.Position.X) && (firstY != buff.Caster.Position.Y))))
+                ((buff.Skill.KnockFlyBreakType == 1) && ((firstX != buff.Caster.Position.X) || (firstY != buff.Caster.Position.Y))))
             {
                 owner.BuffRemove(buff);
+                return;
             }
 
             elaspedTime += deltaTime;
@@ -52,6 +53,7 @@ namespace MasterServerLib.Buffs
                 else
                 {
                     owner.BuffRemove(buff);
+                    return;
                 }
                 //如果施放次数未达到
                 if (keepCounts < counts )

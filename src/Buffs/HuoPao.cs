@@ -17,13 +17,12 @@ namespace MasterServerLib.Buffs
         public  void onUpdate(float deltaTime)
         {
             elaspedTime += deltaTime;
-            // keepTime only grows on tick updates, and only by that frame's delta, so the real
-            // lifetime is longer than durationTime when tick exceeds the frame time.
+            // keepTime grows on tick updates, by the whole time built up since the last tick.
             if (elaspedTime >= tick)
             {
                 if (keepTime < durationTime)
                 {
-                    keepTime += deltaTime;
+                    keepTime += elaspedTime;
                     IFieldObject _target = owner.GetTarget();
                     // With no live target the owner is put into follow and auto-attack mode
                     // instead of being given an enemy.

@@ -25,10 +25,12 @@ namespace MasterServerLib.Buffs
             if (this.buff.Skill.NotSkillBreakType == 1 && this.owner.isNotSkill)
             {
                 this.owner.BuffRemove(this.buff);
+                return;
             }
-            else if (this.buff.Skill.KnockFlyBreakType == 1 && this.firstX != this.buff.Caster.Position.X && this.firstY != this.buff.Caster.Position.Y)
+            else if (this.buff.Skill.KnockFlyBreakType == 1 && (this.firstX != this.buff.Caster.Position.X || this.firstY != this.buff.Caster.Position.Y))
             {
                 this.owner.BuffRemove(this.buff);
+                return;
             }
 
             this.elaspedTime += deltaTime;
@@ -50,7 +52,7 @@ namespace MasterServerLib.Buffs
 
                 if (this.keepTime < this.durationTime)
                 {
-                    this.keepTime += deltaTime;
+                    this.keepTime += this.elaspedTime;
                 }
                 else
                 {

@@ -20,7 +20,7 @@ namespace MasterServerLib.Buffs
             {
                 if (keepTime < durationTime)
                 {
-                    keepTime += deltaTime;
+                    keepTime += elaspedTime;
                     //如果召唤物还活着强制锁定召唤物
                     IFieldObject target = owner.GetTarget();
                     // A dead or missing target sends the summon back to its master.

@@ -29,11 +29,12 @@ namespace MasterServerLib.Buffs
             {
                 if (keepTime < durationTime)
                 {
-                    keepTime += deltaTime;
+                    keepTime += elaspedTime;
                 }
                 else
                 {
                     owner.BuffRemove(buff);
+                    return;
                 }
                 if (keepCounts < counts)
                 {

@@ -31,8 +31,8 @@ namespace MasterServerLib.Buffs
             // Without a target the reduction is skipped and the raw damage is kept.
             if (target != null)
             {
-                // The ratio is applied unscaled here, unlike the /10000 form in MCRehitByHPSingle.
-                Damage = Damage * (1 - target.Nature.EFF_DDAMAGE_RATIO) - target.Nature.EFF_DDAMAGE_VALUE;
+                // The ratio is in ten-thousandths, as in MCRehitByHPSingle.
+                Damage = Damage * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000d) - target.Nature.EFF_DDAMAGE_VALUE;
             }
         }
 

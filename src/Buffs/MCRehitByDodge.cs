@@ -29,8 +29,8 @@ namespace MasterServerLib.Buffs
             IFieldObject target = owner.GetTarget();
             if (target != null)
             {
-                // The ratio is applied unscaled here, unlike MCRehitByHPSingle.
-                Damage = Damage * (1 - target.Nature.EFF_DDAMAGE_RATIO) - target.Nature.EFF_DDAMAGE_VALUE;
+                // The ratio is in ten-thousandths, as in MCRehitByHPSingle.
+                Damage = Damage * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000d) - target.Nature.EFF_DDAMAGE_VALUE;
             }
         }
 

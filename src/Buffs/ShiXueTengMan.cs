@@ -20,7 +20,7 @@ namespace MasterServerLib.Buffs
             {
                 if (keepTime < durationTime)
                 {
-                    keepTime += deltaTime;
+                    keepTime += elaspedTime;
                     //如果召唤物还活着强制锁定召唤物
                     IFieldObject target = owner.GetTarget();
                     if (target == null || target.IsState_Dead)     //如果没有已经死亡强制跟随主角

@@ -30,23 +30,25 @@ namespace MasterServerLib.Buffs
             if (buff.Skill.NotSkillBreakType == 1 && owner.isNotSkill)      //释放技能会移除
             {
                 owner.BuffRemove(buff);
+                return;
             }
-            else if (buff.Skill.KnockFlyBreakType == 1 && firstX != buff.Caster.Position.X && firstY != buff.Caster.Position.Y)      //击飞会移除
+            else if (buff.Skill.KnockFlyBreakType == 1 && (firstX != buff.Caster.Position.X || firstY != buff.Caster.Position.Y))      //击飞会移除
             {
                 owner.BuffRemove(buff);
+                return;
             }
             elaspedTime += deltaTime;
             if (elaspedTime >= tick)
             {
-                // keepTime only grows on ticks, by that frame's delta, so the duration is counted
-                // in tick frames, not in real time.
+                // keepTime only grows on ticks, by the whole time built up since the last tick.
                 if (keepTime < durationTime)
                 {
-                    keepTime += deltaTime;
+                    keepTime += elaspedTime;
                 }
                 else
                 {
                     owner.BuffRemove(buff);
+                    return;
                 }
                 if (keepCounts < counts)
                 {

@@ -40,7 +40,7 @@ namespace MasterServerLib.Buffs
         {
             // The position is recorded in onFirst, so movement is measured from the spot where the
             // buff began.
-            if (firstX != buff.Caster.Position.X && firstY != buff.Caster.Position.Y)
+            if (firstX != buff.Caster.Position.X || firstY != buff.Caster.Position.Y)
             {
                 //有时会被眩晕 所以Buff里的猎犬召唤在这里完成
                 SetMemoryInfo(kuiLeiSkillId, position, buff.BuffCastSkillTargetID);
@@ -54,7 +54,7 @@ namespace MasterServerLib.Buffs
             {
                 if (keepTime < durationTime)
                 {
-                    keepTime += deltaTime;
+                    keepTime += elaspedTime;
                     //如果技能施放范围内有敌人就调整  设置 的位置，然后技能知道释放范围内的敌人 并且 猎犬锁定该敌人
                     IFieldObject target = owner.GetNearestFieldObjectInRange(buff.BuffCastSkillInput, range, TYPE.MONSTER);
                     if (target != null)
