@@ -114,10 +114,8 @@ public class SkillTests
         attacker.SetNotSkill(5);
         field.Run(0.1f);
         Assert.Empty(attacker.Buffs);
-        int casts = Logged("BuffCastSkill").Count;
         field.Run(1);
-        Assert.True(casts < 6);
-        Assert.Equal(casts, Logged("BuffCastSkill").Count);
+        Assert.Equal(2, Logged("BuffCastSkill").Count);
     }
 
     [Fact]
@@ -142,5 +140,24 @@ public class SkillTests
         Dictionary<string, object> result = Cast(NewSkill("MCSbyA"), 1, 3);
         // (atk 100 + pure 100) * 3
         Assert.Equal(600, result["damage"]);
+        target.Nature.EFF_DDAMAGE_RATIO = 2000;
+        Assert.Equal(480, Cast(NewSkill("MCSbyA"), 1, 3)["damage"]);
+    }
+
+    [Fact]
+    public void SummonedHelpersBuffCarriesTheValueScaledFromTheOwnersAttack()
+    {
+        attacker.Nature.PRO_ATK = 100000;
+        Cast(NewSkill("MCDerivebySR"), 1, 1);
+        // 100000 * 1.1 / 10000
+        Assert.Equal(11, field.Objects.OfType<Derive>().Single().Buffs.Single().Damage);
+    }
+
+    [Fact]
+    public void ShenWeiZCReportsNoCriticalItDidNotRoll()
+    {
+        Skill skill = NewSkill("ShenWeiZC");
+        skill.SkillParam1 = 1;
+        Assert.False((bool)Cast(skill, 1, 1)["is_critical"]);
     }
 }

@@ -13,9 +13,6 @@ namespace MasterServerLib.Skills
             // The level is the integer average of the two levels and rounds down.
             int level = (levelFirst + levelLast) / 2;
             dmgResult = HeiAnBPN_Damage_Value(attacker, target, skill, level);
-            // is_critical is set after the damage has been worked out, so it only marks the result
-            // and does not change the amount.
-            dmgResult["is_critical"] = true;
             return dmgResult;
         }
 

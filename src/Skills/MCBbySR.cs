@@ -25,12 +25,12 @@ namespace MasterServerLib.Skills
             Data = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, false, false);
             // Effective attack = base * (1 + ratio) + flat.
             double atkdamage = Math.Max((attacker.Nature.PRO_ATK) * (1 + attacker.Nature.EFF_ATK_RATIO) + attacker.Nature.EFF_ATK_VALUE, ((attacker.Nature.PRO_ATK) * (1 + attacker.Nature.EFF_ATK_RATIO) + attacker.Nature.EFF_ATK_VALUE));//攻击伤害数据
-            // Scaled by the target's damage-taken modifiers. For example, 100 with ratio 0.2 and
+            // Scaled by the target's damage-taken modifiers. For example, 100 with ratio 2000 and
             // value 10 gives 130.
-            atkdamage = (atkdamage) * (1 + target.Nature.EFF_DAMAGEOT_RATIO) + target.Nature.EFF_DAMAGEOT_VALUE;//受到伤害 被治疗波动
+            atkdamage = (atkdamage) * (1 + target.Nature.EFF_DAMAGEOT_RATIO / 10000d) + target.Nature.EFF_DAMAGEOT_VALUE;//受到伤害 被治疗波动
             // The target's reduction is applied last. There is no floor here, so the result can
             // reach zero or below.
-            atkdamage = atkdamage * (1 - target.Nature.EFF_DDAMAGE_RATIO) - target.Nature.EFF_DDAMAGE_VALUE;//最终产生伤害
+            atkdamage = atkdamage * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000d) - target.Nature.EFF_DDAMAGE_VALUE;//最终产生伤害
             Data["damage"] = (int)atkdamage;
             return Data;
         }

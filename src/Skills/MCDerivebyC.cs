@@ -11,6 +11,7 @@ namespace MasterServerLib.Skills
     public class MCDerivebyC : DefaultSkill, ISkillWrapper
     {
         private int level;
+        private int total;
         public void Special(IFieldObject attacker, ISkill skill, Vec2 input, int levelFirst, int levelLast, double ratio)
         {
             level = levelLast;
@@ -28,7 +29,7 @@ namespace MasterServerLib.Skills
             // gives 50000 * 0.4 / 10000 = 2.
             int atkdamage = (int)((derive.Owner.Nature.PRO_ATK * (1 + derive.Owner.Nature.EFF_ATK_RATIO) + derive.Owner.Nature.EFF_ATK_VALUE) * basevalue[level] / 10000);
             int spldamage = (int)((derive.Owner.Nature.PRO_ATK * (1 + derive.Owner.Nature.EFF_ATK_RATIO) + derive.Owner.Nature.EFF_ATK_VALUE) * basevalue[level] / 10000);
-            int total = Math.Max(atkdamage, spldamage);
+            total = Math.Max(atkdamage, spldamage);
             derive.Nature.PRO_HIT = derive.Owner.Nature.PRO_HIT;
             derive.Nature.PRO_HIT = derive.Owner.Nature.PRO_HIT;
             derive.AddBuff("AutoAttack", derive, derive.Target, derive.Skill, derive.LevelFirst, derive.LevelLast, derive.Ratio);
@@ -39,7 +40,7 @@ namespace MasterServerLib.Skills
             // Lasts longer than the helper's 10-second life, so in practice it ends with the
             // helper.
             buff.DurationTime = 999.0f;
-            buff.Damage = buff.Skill.Range;
+            buff.Damage = total;
         }
     }
 }

@@ -10,6 +10,7 @@ namespace MasterServerLib.Skills
     /// </summary>
     public class MCDerivebyD : DefaultSkill, ISkillWrapper
     {
+        private double result;
         public void Special(IFieldObject attacker, ISkill skill, Vec2 input, int levelFirst, int levelLast, double ratio)
         {
             attacker.CreateDerive("MCDerivebyD", input, attacker, null, skill, levelFirst, levelLast, ratio, 2, true);
@@ -21,7 +22,7 @@ namespace MasterServerLib.Skills
             derive.Nature.AttackRange = 10;
             // Indexed by LevelLast - 1, so the level must be between 1 and 10.
             double[] basevalue = { 0.4, 0.9, 1.3, 2.1, 3.0, 3.9, 4.7, 5.6, 6.9, 8.6 };
-            double result = 0;
+            result = 0;
             int level = derive.LevelLast - 1;
             // Parts per 10000. For example, 0.4 with a dodge term of 50000 gives 2.
             result = basevalue[level] / 10000 * (derive.Owner.Nature.PRO_DODGE * (1 + derive.Owner.Nature.EFF_DODGE_RATIO) + derive.Owner.Nature.EFF_DODGE_VALUE + (derive.Owner.Nature.PRO_DODGE * (1 + derive.Owner.Nature.EFF_DODGE_RATIO) + derive.Owner.Nature.EFF_DODGE_VALUE));
@@ -37,7 +38,7 @@ namespace MasterServerLib.Skills
             // Lasts longer than the helper's 10-second life, so in practice it ends with the
             // helper.
             buff.DurationTime = 999.0f;
-            buff.Damage = buff.Skill.Range;
+            buff.Damage = (float)result;
         }
     }
 }

@@ -11,6 +11,7 @@ namespace MasterServerLib.Skills
     public class MCDerivebyHed : DefaultSkill, ISkillWrapper
     {
         private int level;
+        private double result;
         public void Special(IFieldObject attacker, ISkill skill, Vec2 input, int levelFirst, int levelLast, double ratio)
         {
             level = levelLast;
@@ -23,7 +24,7 @@ namespace MasterServerLib.Skills
             derive.Nature.AttackRange = 10;
             // Indexed by LevelLast - 1, so the level must be between 1 and 10.
             double[] basevalue = { 1.3, 2.5, 3.8, 6.3, 8.9, 11.4, 13.9, 16.4, 20.2, 25.3 };
-            double result = 0;
+            result = 0;
 
             int level = derive.LevelLast - 1;
             // Parts per 10000 of the defence term. For example, 1.3 with a term of 20000 gives
@@ -39,7 +40,7 @@ namespace MasterServerLib.Skills
         public void MakeBuff(IBuff buff)
         {
             buff.DurationTime = 999.0f;
-            buff.Damage = buff.Skill.Range;
+            buff.Damage = (float)result;
         }
     }
 }

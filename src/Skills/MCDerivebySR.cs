@@ -13,6 +13,7 @@ namespace MasterServerLib.Skills
     public class MCDerivebySR : DefaultSkill, ISkillWrapper
     {
         private int level;
+        private double result;
         public void Special(IFieldObject attacker, ISkill skill, Vec2 input, int levelFirst, int levelLast, double ratio)
         {
             level = levelLast;
@@ -25,7 +26,7 @@ namespace MasterServerLib.Skills
             derive.Nature.AttackRange = 10;
             // Indexed by LevelLast - 1, so the level must be between 1 and 10.
             double[] basevalue = { 1.1, 2.3, 3.4, 5.7, 8.0, 10.3, 12.6, 14.9, 18.4, 23.0 };
-            double result = 0;
+            result = 0;
             int level = derive.LevelLast - 1;
             // Parts per 10000 of effective attack, truncated. For example, attack 100000 at level
             // 1 gives 100000 * 1.1 / 10000 = 11.
@@ -44,7 +45,7 @@ namespace MasterServerLib.Skills
         {
             // Lasts longer than the helper's life, so in practice it ends with the helper.
             buff.DurationTime = 999.0f;
-            buff.Damage = buff.Skill.Range;
+            buff.Damage = (float)result;
         }
     }
 }

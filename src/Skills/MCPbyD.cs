@@ -23,11 +23,11 @@ namespace MasterServerLib.Skills
             Data = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
             // The damage is derived from dodge, not attack.
             double atkdamage = (attacker.Nature.PRO_DODGE * (1 + attacker.Nature.EFF_DODGE_RATIO) + attacker.Nature.EFF_DODGE_VALUE + (attacker.Nature.PRO_DODGE * (1 + attacker.Nature.EFF_DODGE_RATIO) + attacker.Nature.EFF_DODGE_VALUE));//攻击伤害数据
-            // For example, 200 with damage-taken ratio 0.5 and value 0 gives 300.
-            atkdamage = (atkdamage) * (1 + target.Nature.EFF_DAMAGEOT_RATIO) + target.Nature.EFF_DAMAGEOT_VALUE;//受到伤害 被治疗波动
+            // For example, 200 with damage-taken ratio 5000 and value 0 gives 300.
+            atkdamage = (atkdamage) * (1 + target.Nature.EFF_DAMAGEOT_RATIO / 10000d) + target.Nature.EFF_DAMAGEOT_VALUE;//受到伤害 被治疗波动
             // The target's reduction is applied last. There is no floor, so the result can be zero
             // or negative.
-            atkdamage = atkdamage * (1 - target.Nature.EFF_DDAMAGE_RATIO) - target.Nature.EFF_DDAMAGE_VALUE;//最终产生伤害
+            atkdamage = atkdamage * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000d) - target.Nature.EFF_DDAMAGE_VALUE;//最终产生伤害
             Data["damage"] = (int)atkdamage;
             return Data;
         }

@@ -26,7 +26,7 @@ namespace MasterServerLib.Skills
             int PURECAL_DAMAGE = (int)Data["pureCAL_DAMAGE"];
             // Effective defence = base * (1 + ratio) + flat.
             double result = attacker.Nature.PRO_DEF * (1 + attacker.Nature.EFF_DEF_RATIO) + attacker.Nature.EFF_DEF_VALUE + (attacker.Nature.PRO_DEF * (1 + attacker.Nature.EFF_DEF_RATIO) + attacker.Nature.EFF_DEF_VALUE);//攻击伤害数据
-            result = result * (1 - target.Nature.EFF_DDAMAGE_RATIO) - target.Nature.EFF_DDAMAGE_VALUE;
+            result = result * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000d) - target.Nature.EFF_DDAMAGE_VALUE;
             result = Math.Floor(result);
             // Always deals at least 1 damage after the target's reduction.
             result = Math.Max(result, 1);

@@ -25,8 +25,8 @@ namespace MasterServerLib.Skills
             int ATKCAL_DAMAGE = (int)Data["atkCAL_DAMAGE"];
             int PURECAL_DAMAGE = (int)Data["pureCAL_DAMAGE"];
             double result = attacker.Nature.PRO_MAX_HP;//攻击伤害数据
-            // For example, max HP 1000 with a reduction ratio of 0.3 and value 0 gives 700.
-            result = result * (1 - target.Nature.EFF_DDAMAGE_RATIO) - target.Nature.EFF_DDAMAGE_VALUE;
+            // For example, max HP 1000 with a reduction ratio of 3000 and value 0 gives 700.
+            result = result * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000d) - target.Nature.EFF_DDAMAGE_VALUE;
             result = Math.Floor(result);
             // Always deals at least 1 damage.
             result = Math.Max(result, 1);

@@ -33,7 +33,7 @@ namespace MasterServerLib.Skills
             // For example, atk 50 plus pure 10 at level 3 gives 60 * 3 = 180, before the target's
             // reduction.
             double result = (ATKCAL_DAMAGE * atkrate + PURECAL_DAMAGE * purerate + absrate) * baserate[level];
-            result = result * (1 - target.Nature.EFF_DDAMAGE_RATIO) - target.Nature.EFF_DDAMAGE_VALUE;
+            result = result * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000d) - target.Nature.EFF_DDAMAGE_VALUE;
             result = Math.Floor(result);
             // Always deals at least 1 damage, even when the reduction exceeds the raw value.
             result = Math.Max(result, 1);

@@ -14,7 +14,6 @@ namespace MasterServerLib.Skills {
 
      int level_avg = (levelFirst + levelLast) / 2;
      result = BanYueGuangDun_Damage_Value(attacker, target, skill, level_avg);
-	result["is_critical"]=true;
 	return result;
    }
 
