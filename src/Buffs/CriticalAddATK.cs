@@ -22,13 +22,13 @@ namespace MasterServerLib.Buffs
             switch (name)
             {
                 case "onCritical": 
-                    onCriticalfter();
+                    onCriticalAfter();
                     break;
                 default:
                     return;
             }
         }
-        private void onCriticalfter()
+        private void onCriticalAfter()
         {
             // Uses > rather than <, so counts + 1 stacks can build up before a critical hit
             // removes the buff.

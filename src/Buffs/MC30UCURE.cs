@@ -32,7 +32,7 @@ namespace MasterServerLib.Buffs
             // changes arrived.
             if (isChange)
             {
-                AddDODGE();
+                AddCure();
                 isChange = false;
             }
         }
@@ -52,7 +52,7 @@ namespace MasterServerLib.Buffs
             isChange = true;
         }
 
-        private void AddDODGE()
+        private void AddCure()
         {
             // For example, max HP 1000 gives a threshold of 300. HP of exactly 300 still counts as
             // low.

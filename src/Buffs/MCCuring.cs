@@ -11,13 +11,13 @@ namespace MasterServerLib.Buffs
     {
         private double Cure = 0;
 
-        private int Param;
-        private List<float> PL = new List<float>();
+        private int level;
+        private List<float> list = new List<float>();
         public MCCuring(IBuff buff, IFieldObject owner) : base(buff, owner) { }
         public void onFirst()
         {
-            PL = buff.ParamList;
-            Param = buff.LevelLast - 1;
+            list = buff.ParamList;
+            level = buff.LevelLast - 1;
         }
         public void onUpdate(float deltaTime)
         {
@@ -29,7 +29,7 @@ namespace MasterServerLib.Buffs
                 if (owner.Nature.CAL_HP < MaxHp)
                 {
                     // list 300 with 10000 max HP gives 300 before the curing modifiers.
-                    Cure = ((PL[Param]) / 10000d) * MaxHp;
+                    Cure = ((list[level]) / 10000d) * MaxHp;
                     // The curing ratio and value come from buff.Owner, and the healed amount is at
                     // least 1.
                     Cure = (Cure * (1 + buff.Owner.Nature.EFF_CURING_RATIO) + buff.Owner.Nature.EFF_CURING_VALUE);

@@ -16,11 +16,11 @@ namespace MasterServerLib.Buffs
             switch (name)
             {
                 case "onDodge":
-                    CbyC();
+                    DbyD();
                     break;
             }
         }
-        public void CbyC()
+        public void DbyD()
         {
             // The skill id must be set before the cast reads buff memory.
             buff.Memory.SkillId = 9026;

@@ -59,9 +59,9 @@ namespace MasterServerLib.Buffs
                     if (buff.Caster.Nature.CAL_HP < max_HP)
                     {
                         // Rounds up, so a Damage of 12.2 heals 13.
-                        int _Temp = (int)Math.Ceiling(buff.Damage);
-                        buff.Caster.AddHP(_Temp);
-                        buff.Caster.CreatPKSAddHp(buff.Skill.Id, buff.Caster.Instance_id, buff.Caster.Instance_id, _Temp, buff.Id);
+                        int heal = (int)Math.Ceiling(buff.Damage);
+                        buff.Caster.AddHP(heal);
+                        buff.Caster.CreatPKSAddHp(buff.Skill.Id, buff.Caster.Instance_id, buff.Caster.Instance_id, heal, buff.Id);
                     }
                 }
                 else

@@ -17,8 +17,8 @@ namespace MasterServerLib.Buffs
             if (keepTime < durationTime)
             {
                 keepTime += deltaTime;
-                int log = ((int)(buff.Damage));
-                owner.CreatPKS(buff.Skill.Id, buff.Caster.type, buff.Caster.Instance_id, owner.type, owner.Instance_id,log, buff.Id);
+                int damage = ((int)(buff.Damage));
+                owner.CreatPKS(buff.Skill.Id, buff.Caster.type, buff.Caster.Instance_id, owner.type, owner.Instance_id,damage, buff.Id);
                 if (buff.Skill.Id == 21340)
                 {
                     int MaxHp = buff.Caster.Nature.PRO_MAX_HP;
@@ -26,9 +26,9 @@ namespace MasterServerLib.Buffs
                     {
                         // Truncated: 47 damage heals 9. The caster heal is skipped when the caster
                         // is already at full HP.
-                        log = (int)(0.2 * log);
-                        buff.Caster.AddHP(log);
-                        buff.Caster.CreatPKSAddHp(buff.Skill.Id, buff.Caster.Instance_id, buff.Caster.Instance_id, log, 154);
+                        damage = (int)(0.2 * damage);
+                        buff.Caster.AddHP(damage);
+                        buff.Caster.CreatPKSAddHp(buff.Skill.Id, buff.Caster.Instance_id, buff.Caster.Instance_id, damage, 154);
                     }
                 }
             }

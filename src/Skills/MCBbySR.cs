@@ -19,7 +19,7 @@ namespace MasterServerLib.Skills
             return results;
         }
 
-        public Dictionary<string, object> MCBbyC_Value(IFieldObject attacker, IFieldObject target)
+        public Dictionary<string, object> MCBbySR_Value(IFieldObject attacker, IFieldObject target)
         {
             Dictionary<string, object> Data = new Dictionary<string, object>();
             Data = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, false, false);
@@ -38,7 +38,7 @@ namespace MasterServerLib.Skills
         public void MakeBuff(IBuff buff)
         {
             // Caster and Owner are the attacker and the target, as passed to AddBuff in Damage.
-            Dictionary<string, object> Data = MCBbyC_Value(buff.Caster, buff.Owner);
+            Dictionary<string, object> Data = MCBbySR_Value(buff.Caster, buff.Owner);
             buff.DurationTime = 5.0f;
             buff.Damage = (int)Data["damage"];
         }
