@@ -25,7 +25,7 @@ namespace MasterServerLib.Buffs
                 // onRemove subtracts exactly the same amounts, so both sides must change together.
                 // Example: crit 200 with Damage 50 becomes 250, then returns to 200.
                 buff.Caster.Nature.EFF_CRIT_VALUE = buff.Caster.Nature.EFF_CRIT_VALUE + (int)buff.Damage;
-                buff.Caster.Nature.EFF_CRIT_MULTIPLE_VALUE = (int)(buff.Caster.Nature.EFF_CRIT_MULTIPLE_VALUE + 500);
+                buff.Caster.Nature.EFF_CRIT_MULTIPLE_VALUE = buff.Caster.Nature.EFF_CRIT_MULTIPLE_VALUE + 500;
             }
 
         }
@@ -88,7 +88,7 @@ namespace MasterServerLib.Buffs
             if (buff.Skill.Id == 1115)
             {
                 buff.Caster.Nature.EFF_CRIT_VALUE = buff.Caster.Nature.EFF_CRIT_VALUE - (int)buff.Damage;
-                buff.Caster.Nature.EFF_CRIT_MULTIPLE_VALUE = (int)(buff.Caster.Nature.EFF_CRIT_MULTIPLE_VALUE - 500);
+                buff.Caster.Nature.EFF_CRIT_MULTIPLE_VALUE = buff.Caster.Nature.EFF_CRIT_MULTIPLE_VALUE - 500;
             }
         }
 

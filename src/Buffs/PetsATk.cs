@@ -19,7 +19,7 @@ namespace MasterServerLib.Buffs
             int Param2 = this.buff.Param2;
             int Lv = this.buff.LevelLast;
             // For example, Param1 200, Param2 50, Lv 4: 200 + 150 = 350.
-            this.ATK = (double)(Param1 + Param2 * (Lv - 1));
+            this.ATK = Param1 + Param2 * (Lv - 1);
             owner.Nature.EFF_ATK_RATIO += (int)this.ATK;
         }
         public void onRemove()

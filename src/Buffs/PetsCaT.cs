@@ -19,7 +19,7 @@ namespace MasterServerLib.Buffs
             int Param2 = this.buff.Param2;
             int Lv = this.buff.LevelLast;
             // At Lv 1 this is just Param1.
-            this.Param = (double)(Param1 + Param2 * (Lv - 1));
+            this.Param = Param1 + Param2 * (Lv - 1);
             owner.Nature.EFF_CRIT_RATIO += (int)this.Param;
             owner.Nature.EFF_TENACITY_RATIO += (int)this.Param;
         }

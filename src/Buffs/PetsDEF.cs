@@ -19,7 +19,7 @@ namespace MasterServerLib.Buffs
             int Param2 = this.buff.Param2;
             int Lv = this.buff.LevelLast;
             // For example, Param1 100, Param2 20, Lv 6: 100 + 100 = 200.
-            this.DEF = (double)(Param1 + Param2 * (Lv - 1));
+            this.DEF = Param1 + Param2 * (Lv - 1);
             owner.Nature.EFF_DEF_RATIO += (int)this.DEF;
         }
         public void onRemove()

@@ -19,7 +19,7 @@ namespace MasterServerLib.Buffs
             int Param2 = this.buff.Param2;
             int Lv = this.buff.LevelLast;
             // For example, Param1 300, Param2 30, Lv 2: 330.
-            this.HP = (double)(Param1 + Param2 * (Lv - 1));
+            this.HP = Param1 + Param2 * (Lv - 1);
             owner.Nature.EFF_MAX_HP_RATIO += (int)this.HP;
         }
         public void onRemove()

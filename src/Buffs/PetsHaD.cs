@@ -19,7 +19,7 @@ namespace MasterServerLib.Buffs
             int Param2 = this.buff.Param2;
             int Lv = this.buff.LevelLast;
             // At Lv 1 the Param2 term drops out.
-            this.Param = (double)(Param1 + Param2 * (Lv - 1));
+            this.Param = Param1 + Param2 * (Lv - 1);
             owner.Nature.EFF_HIT_RATIO += (int)this.Param;
             owner.Nature.EFF_DODGE_RATIO += (int)this.Param;
         }

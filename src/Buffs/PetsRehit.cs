@@ -20,7 +20,7 @@ namespace MasterServerLib.Buffs
             int Param2 = this.buff.Param2;
             int Lv = this.buff.LevelLast;
             // Removal subtracts the same truncated value.
-            this.Rehit = (double)(Param1 + Param2 * (Lv - 1));
+            this.Rehit = Param1 + Param2 * (Lv - 1);
             owner.Nature.PRO_REBOUND_LEVEL += (int)this.Rehit;
         }
         public void onRemove()

@@ -20,7 +20,7 @@ namespace MasterServerLib.Buffs
             int Param2 = this.buff.Param2;
             int Lv = this.buff.LevelLast;
             // Removal subtracts the same truncated value.
-            this.Suck = (double)(Param1 + Param2 * (Lv - 1));
+            this.Suck = Param1 + Param2 * (Lv - 1);
             owner.Nature.PRO_ABSORB_LEVEL += (int)this.Suck;
         }
         public void onRemove()

@@ -141,7 +141,7 @@ namespace MasterServerLibUtil
                                 case 0: r2 = Util.RAND.Range(1, (int)(max[baptizeGrade - 1, results[k][0] - 1] * 0.5000) - 1); break;
                                 case 1: r2 = Util.RAND.Range((int)(max[baptizeGrade - 1, results[k][0] - 1] * 0.5000), (int)(max[baptizeGrade - 1, results[k][0] - 1] * 0.8000) - 1); break;
                                 case 2: r2 = Util.RAND.Range((int)(max[baptizeGrade - 1, results[k][0] - 1] * 0.8000), (int)(max[baptizeGrade - 1, results[k][0] - 1] * 0.9800) - 1); break;
-                                case 3: r2 = Util.RAND.Range((int)(max[baptizeGrade - 1, results[k][0] - 1] * 0.9800), (int)(max[baptizeGrade - 1, results[k][0] - 1] - 1 * 1)); break;
+                                case 3: r2 = Util.RAND.Range((int)(max[baptizeGrade - 1, results[k][0] - 1] * 0.9800), max[baptizeGrade - 1, results[k][0] - 1] - 1); break;
                                 case 4: r2 = max[baptizeGrade - 1, results[k][0] - 1]; break;
 
                                 default: r2 = 1; break;

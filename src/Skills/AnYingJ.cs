@@ -29,16 +29,16 @@ namespace MasterServerLib.Skills
 
             // With level 10 and DamageParam 1000 the bonus is about 526.3. It is divided by 1000
             // and has no minimum floor.
-            skillBonus = (mySkillParam * (0.31764 * (0.3 * Math.Pow((double)level, 2.85) + 50 * (double)level) + 300)) / 1000.0;
+            skillBonus = (mySkillParam * (0.31764 * (0.3 * Math.Pow(level, 2.85) + 50 * level) + 300)) / 1000.0;
 
             // Normal and pure damage are each scaled by their own multiplier, then the bonus is
             // added.
-            double normalPower = (double)atkCAL_DAMAGE * atkParam + (double)pureCAL_DAMAGE * purAtkParam + skillBonus;
+            double normalPower = atkCAL_DAMAGE * atkParam + pureCAL_DAMAGE * purAtkParam + skillBonus;
 
             // The ratio is in ten-thousandths, then the flat reduction is subtracted; the result
             // may be negative.
-            normalPower = normalPower * (1 - (double)target.Nature.EFF_DDAMAGE_RATIO / 10000.0)
-                - (double)target.Nature.EFF_DDAMAGE_VALUE;
+            normalPower = normalPower * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000.0)
+                - target.Nature.EFF_DDAMAGE_VALUE;
             normalPower = Math.Floor(normalPower);
             outDmgResult["is_dodge"] = false;
 
@@ -49,7 +49,7 @@ namespace MasterServerLib.Skills
             else if ((bool)outDmgResult["is_critical"])
             {
                 // The crit multiple is per mille, e.g. 1500 gives 1.5 times the damage, floored.
-                outDmgResult["damage"] = (int)Math.Floor((double)normalPower * ((double)attacker.Nature.REG_CRIT_MULTIPLE) / 1000.0);
+                outDmgResult["damage"] = (int)Math.Floor(normalPower * attacker.Nature.REG_CRIT_MULTIPLE / 1000.0);
             }
             else
             {

@@ -30,15 +30,15 @@ namespace MasterServerLib.Skills
 
             // With level 10 and DamageParam 1 the bonus is about 63.06, never lower than level +
             // DamageParam.
-            skillBonus = mySkillParam * (0.03 * (0.001 * Math.Pow((double)level, 4.55) + 200 * (double)level) + 2.0);
-            skillBonus = Math.Max((double)skillBonus, (double)(level + mySkillParam));
+            skillBonus = mySkillParam * (0.03 * (0.001 * Math.Pow(level, 4.55) + 200 * level) + 2.0);
+            skillBonus = Math.Max(skillBonus, level + mySkillParam);
 
-            double normalPower = (double)atkCAL_DAMAGE * atkParam + skillBonus;
+            double normalPower = atkCAL_DAMAGE * atkParam + skillBonus;
 
             // The ratio is in ten-thousandths (2000 means 20% less), then the flat value is
             // subtracted.
-            normalPower = normalPower * (1 - (double)target.Nature.EFF_DDAMAGE_RATIO / 10000.0)
-                - (double)target.Nature.EFF_DDAMAGE_VALUE;
+            normalPower = normalPower * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000.0)
+                - target.Nature.EFF_DDAMAGE_VALUE;
             normalPower = Math.Floor(normalPower);
             outDmgResult["is_dodge"] = false;
 
@@ -50,7 +50,7 @@ namespace MasterServerLib.Skills
             {
                 // The crit multiple is per mille. Unlike the sibling skills, this one applies no
                 // knock-up.
-                outDmgResult["damage"] = (int)Math.Floor((double)normalPower * ((double)attacker.Nature.REG_CRIT_MULTIPLE) / 1000.0);
+                outDmgResult["damage"] = (int)Math.Floor(normalPower * attacker.Nature.REG_CRIT_MULTIPLE / 1000.0);
             }
             else
             {

@@ -29,15 +29,15 @@ namespace MasterServerLib.Skills
 
             // A different curve, scaled by 1/1000. With level 10 and DamageParam 1000: 10^2.85 ≈
             // 707.9, and 0.31764*(212.4+500)+300 ≈ 526.3. There is no minimum floor.
-            skillBonus = (mySkillParam * (0.31764 * (0.3 * Math.Pow((double)level, 2.85) + 50 * (double)level) + 300)) / 1000.0;
+            skillBonus = (mySkillParam * (0.31764 * (0.3 * Math.Pow(level, 2.85) + 50 * level) + 300)) / 1000.0;
 
             // Pure damage is added with its own multiplier on top of normal attack damage.
-            double normalPower = (double)atkCAL_DAMAGE * atkParam + (double)pureCAL_DAMAGE * purAtkParam + skillBonus;
+            double normalPower = atkCAL_DAMAGE * atkParam + pureCAL_DAMAGE * purAtkParam + skillBonus;
 
             // The ratio is in ten-thousandths, then the flat reduction is subtracted; the result
             // may be negative.
-            normalPower = normalPower * (1 - (double)target.Nature.EFF_DDAMAGE_RATIO / 10000.0)
-                - (double)target.Nature.EFF_DDAMAGE_VALUE;
+            normalPower = normalPower * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000.0)
+                - target.Nature.EFF_DDAMAGE_VALUE;
             normalPower = Math.Floor(normalPower);
             outDmgResult["is_dodge"] = false;
 
@@ -48,7 +48,7 @@ namespace MasterServerLib.Skills
             else if ((bool)outDmgResult["is_critical"])
             {
                 // The crit multiple is per mille, e.g. 1500 gives 1.5 times the damage.
-                outDmgResult["damage"] = (int)Math.Floor((double)normalPower * ((double)attacker.Nature.REG_CRIT_MULTIPLE) / 1000.0);
+                outDmgResult["damage"] = (int)Math.Floor(normalPower * attacker.Nature.REG_CRIT_MULTIPLE / 1000.0);
             }
             else
             {

@@ -37,8 +37,8 @@ namespace MasterServerLib.Skills
             int SCP_DAMAGE = (int)damage["atkCAL_DAMAGE"];
             int pureSCP_DAMAGE = (int)damage["pureCAL_DAMAGE"];
             // 在damage的基础上，添加自己的技巧
-            double A = (double)skill.AtkParam;
-            double B = (double)skill.PureAtkParam;
+            double A = skill.AtkParam;
+            double B = skill.PureAtkParam;
             //--C：效果乘数
             double C = skill.DamageParam;
             // Worked example: level 10 gives 0.31764 * (0.3 * 707.9 + 500) + 300 ≈ 526.3, so with
