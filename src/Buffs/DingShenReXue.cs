@@ -19,9 +19,8 @@ namespace MasterServerLib.Buffs
             // The two additions must stay paired with the two subtractions in onRemove.
             owner.Nature.PRO_ATK += (int)buff.Damage;
             owner.Nature.PRO_ATK += (int)buff.Damage;
-            double damage = 0;
             // Example: CAL_HP 1234 gives 123.
-            damage = Math.Floor(owner.Nature.CAL_HP * 0.1);
+            double damage = Math.Floor(owner.Nature.CAL_HP * 0.1);
             owner.CreatPKS(buff.Skill.Id, buff.Caster.AttackerType, buff.Caster.Attacker_Id, buff.Caster.type, buff.Caster.Instance_id, (int)damage, buff.Id);
         }
 

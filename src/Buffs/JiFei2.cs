@@ -29,10 +29,5 @@ namespace MasterServerLib.Buffs
             }
         }
 
-        public  void onRemove()
-        {
-                int _damage= owner.Nature.CAL_HP;
-        }
-
     }
 }

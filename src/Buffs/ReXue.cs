@@ -19,8 +19,7 @@ namespace MasterServerLib.Buffs
             // Added twice, and onRemove subtracts twice, so the total stays balanced.
             owner.Nature.EFF_ATK_VALUE += (int)buff.Damage;
             owner.Nature.EFF_ATK_VALUE += (int)buff.Damage;
-            double damage = 0;
-            damage = Math.Floor(owner.Nature.CAL_HP * 0.1);
+            double damage = Math.Floor(owner.Nature.CAL_HP * 0.1);
             // The ratio is in ten-thousandths: 2000 cuts the damage by 20%.
             damage = damage * (1 - buff.Owner.Nature.EFF_DDAMAGE_RATIO / 10000d) - buff.Owner.Nature.EFF_DDAMAGE_VALUE;
             owner.CreatPKS(buff.Skill.Id, buff.Caster.type, buff.Caster.Instance_id, buff.Caster.type, buff.Caster.Instance_id, (int)damage, buff.Id);

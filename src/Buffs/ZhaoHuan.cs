@@ -30,8 +30,6 @@ namespace MasterServerLib.Buffs
             }
             firstX = buff.Caster.Position.X;
             firstY = buff.Caster.Position.Y;
-            // This value is overwritten at once by the next line.
-            position = buff.BuffCastSkillInput;
             position = buff.Caster.GetNewInputPosition(buff.Caster.Position, buff.Caster, 1, true, false);
             ISkill skill = buff.Caster.GetSkillInfo(buff.BuffCastSkillNum);
             range = skill.GetInt("CastRange");

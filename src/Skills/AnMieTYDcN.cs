@@ -9,28 +9,25 @@ namespace MasterServerLib.Skills
     {
         public Dictionary<string, object> Damage(IFieldObject attacker, IFieldObject target, ISkill skill, int levelFirst, int levelLast, double ratio)
         {
-            Dictionary<string, object> dmgResult = new Dictionary<string, object>();
             // The level is the integer average of the two levels and rounds down, e.g. 3 and 6
             // give 4.
             int level = (levelFirst + levelLast) / 2;
-            dmgResult = AnMieTYDcN_Damage_Value(attacker, target, skill, level);
+            Dictionary<string, object> dmgResult = AnMieTYDcN_Damage_Value(attacker, target, skill, level);
 
             return dmgResult;
         }
 
         public Dictionary<string, object> AnMieTYDcN_Damage_Value(IFieldObject attacker, IFieldObject target, ISkill skill, int level)
         {
-            Dictionary<string, object> outDmgResult = new Dictionary<string, object>();
-            outDmgResult = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
+            Dictionary<string, object> outDmgResult = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
             int atkCAL_DAMAGE = (int)outDmgResult["atkCAL_DAMAGE"];
 
             double atkParam = skill.AtkParam;
             double mySkillParam = skill.DamageParam;
-            double skillBonus = 0;
 
             // With level 10 and DamageParam 1 the bonus is about 63.06; it is never lower than
             // level + DamageParam.
-            skillBonus = mySkillParam * (0.03 * (0.001 * Math.Pow(level, 4.55) + 200 * level) + 2.0);
+            double skillBonus = mySkillParam * (0.03 * (0.001 * Math.Pow(level, 4.55) + 200 * level) + 2.0);
             skillBonus = Math.Max(skillBonus, level + mySkillParam);
 
             double normalPower = atkCAL_DAMAGE * atkParam + skillBonus;

@@ -8,28 +8,25 @@ namespace MasterServerLib.Skills
     {
         public Dictionary<string, object> Damage(IFieldObject attacker, IFieldObject target, ISkill skill, int levelFirst, int levelLast, double ratio)
         {
-            Dictionary<string, object> dmgResult = new Dictionary<string, object>();
             // Uses levelLast directly, not the average of the two levels.
-            dmgResult = AnYingJian_Damage_Value(attacker, target, skill, levelLast);
+            Dictionary<string, object> dmgResult = AnYingJian_Damage_Value(attacker, target, skill, levelLast);
 
             return dmgResult;
         }
 
         public Dictionary<string, object> AnYingJian_Damage_Value(IFieldObject attacker, IFieldObject target, ISkill skill, int level)
         {
-            Dictionary<string, object> outDmgResult = new Dictionary<string, object>();
-            outDmgResult = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
+            Dictionary<string, object> outDmgResult = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
             int atkCAL_DAMAGE = (int)outDmgResult["atkCAL_DAMAGE"];
             int pureCAL_DAMAGE = (int)outDmgResult["pureCAL_DAMAGE"];
 
             double atkParam = skill.AtkParam;
             double purAtkParam = skill.PureAtkParam;
             double mySkillParam = skill.DamageParam;
-            double skillBonus = 0;
 
             // With level 10 and DamageParam 1000 the bonus is about 526.3. It is divided by 1000
             // and has no minimum floor.
-            skillBonus = (mySkillParam * (0.31764 * (0.3 * Math.Pow(level, 2.85) + 50 * level) + 300)) / 1000.0;
+            double skillBonus = (mySkillParam * (0.31764 * (0.3 * Math.Pow(level, 2.85) + 50 * level) + 300)) / 1000.0;
 
             // Normal and pure damage are each scaled by their own multiplier, then the bonus is
             // added.

@@ -12,25 +12,22 @@ namespace MasterServerLib.Skills
             // The KongJu buff goes on the target before the damage is worked out, so it is applied
             // on every hit.
             target.AddBuff("KongJu", attacker, target, skill, levelFirst, levelLast, ratio);
-            Dictionary<string, object> dmgResult = new Dictionary<string, object>();
             // Uses levelLast directly, not the average of the two levels.
-            dmgResult = KongJuALN_Damage_Value(attacker, target, skill, levelLast);
+            Dictionary<string, object> dmgResult = KongJuALN_Damage_Value(attacker, target, skill, levelLast);
             return dmgResult;
         }
 
         public Dictionary<string, object> KongJuALN_Damage_Value(IFieldObject attacker, IFieldObject target, ISkill skill, int level)
         {
-            Dictionary<string, object> outDmgResult = new Dictionary<string, object>();
-            outDmgResult = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
+            Dictionary<string, object> outDmgResult = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
             int atkCAL_DAMAGE = (int)outDmgResult["atkCAL_DAMAGE"];
 
             double atkParam = skill.AtkParam;
             double mySkillParam = skill.DamageParam;
-            double skillBonus = 0;
 
             // With level 10 and DamageParam 1 the bonus is about 63.06, never lower than level +
             // DamageParam.
-            skillBonus = mySkillParam * (0.03 * (0.001 * Math.Pow(level, 4.55) + 200 * level) + 2.0);
+            double skillBonus = mySkillParam * (0.03 * (0.001 * Math.Pow(level, 4.55) + 200 * level) + 2.0);
             skillBonus = Math.Max(skillBonus, level + mySkillParam);
 
             double normalPower = atkCAL_DAMAGE * atkParam + skillBonus;

@@ -18,10 +18,9 @@ namespace MasterServerLib.Skills
             // The buff is added before damage is worked out, so it lands even if the hit later
             // comes out as zero.
             target.AddBuff("DingShen", attacker, target, skill, levelFirst, levelLast, ratio);
-            Dictionary<string, object> damage = new Dictionary<string, object>();
             // Integer division truncates the midpoint, e.g. levels 3 and 6 give level 4.
             int level = (levelFirst + levelLast) / 2;
-            damage = LieYanShuDanCi_Damage_Value(attacker, target, skill, level);
+            Dictionary<string, object> damage = LieYanShuDanCi_Damage_Value(attacker, target, skill, level);
             return damage;
         }
 
@@ -31,8 +30,7 @@ namespace MasterServerLib.Skills
         /// </summary>
         public Dictionary<string, object> LieYanShuDanCi_Damage_Value(IFieldObject attacker, IFieldObject target, ISkill skill, int level)
         {
-            Dictionary<string, object> damage = new Dictionary<string, object>();
-            damage = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
+            Dictionary<string, object> damage = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
             // Unboxing casts throw if the key is missing or the value is not a boxed int.
             int SCP_DAMAGE = (int)damage["atkCAL_DAMAGE"];
             int pureSCP_DAMAGE = (int)damage["pureCAL_DAMAGE"];
@@ -43,9 +41,8 @@ namespace MasterServerLib.Skills
             double C = skill.DamageParam;
             // Worked example: level 10 gives 0.31764 * (0.3 * 707.9 + 500) + 300 ≈ 526.3, so with
             // C = 1000 D ≈ 526.
-            double D = 0 ;
           // 新技能公式
-          D = C * (0.31764 * (0.3 * Math.Pow(level, 2.85) + 50 * level) + 300) / 1000;
+          double D = C * (0.31764 * (0.3 * Math.Pow(level, 2.85) + 50 * level) + 300) / 1000;
          
             //--真实伤害的值
             double F = SCP_DAMAGE * A + pureSCP_DAMAGE * B + D;

@@ -11,17 +11,14 @@ namespace MasterServerLib.Skills {
  public class LieYanYSSN : DefaultSkill,ISkillWrapper {
    public  Dictionary<string, object> Damage(IFieldObject attacker, IFieldObject target, ISkill skill, int levelFirst, int levelLast, double ratio){
 	target.AddBuff("XuanYun", attacker, target, skill, levelFirst, levelLast, ratio);
-	Dictionary<string, object> result = new Dictionary<string, object>();
 
      int level_avg = (levelFirst + levelLast) / 2;
-     result = LieYanYSSN_Damage_Value(attacker, target, skill, level_avg);
+     Dictionary<string, object> result = LieYanYSSN_Damage_Value(attacker, target, skill, level_avg);
 	return result;
    }
 
    public  Dictionary<string, object> LieYanYSSN_Damage_Value(IFieldObject attacker, IFieldObject target, ISkill skill, int level) {
-	Dictionary<string, object> result = new Dictionary<string, object>();
-
-	result = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
+	Dictionary<string, object> result = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
 	int atkCAL_DAMAGE = (int)(result["atkCAL_DAMAGE"]);
 
     double kAtk = skill.AtkParam;
@@ -29,8 +26,7 @@ namespace MasterServerLib.Skills {
 
 	//技能等级系数
 	//公式：技能伤害参数 * (0.03 * (0.001 * POW(三维技能等级 , 4.55) + 200 * 三维技能等级) + 2)
-    double skillLevelCoefficient = 0;
-    skillLevelCoefficient = kPure * (0.03 * (0.001 * Math.Pow(level, 4.55) + 200 * level) + 2);
+    double skillLevelCoefficient = kPure * (0.03 * (0.001 * Math.Pow(level, 4.55) + 200 * level) + 2);
     skillLevelCoefficient = Math.Max(skillLevelCoefficient, level + kPure);
     double calDamage = (atkCAL_DAMAGE * kAtk) + skillLevelCoefficient;
 	calDamage = calDamage * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000d) - target.Nature.EFF_DDAMAGE_VALUE;

@@ -21,8 +21,7 @@ namespace MasterServerLib.Skills
 
         public Dictionary<string, object> MCBbySR_Value(IFieldObject attacker, IFieldObject target)
         {
-            Dictionary<string, object> Data = new Dictionary<string, object>();
-            Data = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, false, false);
+            Dictionary<string, object> Data = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, false, false);
             // Effective attack = base * (1 + ratio) + flat.
             double atkdamage = Math.Max((attacker.Nature.PRO_ATK) * (1 + attacker.Nature.EFF_ATK_RATIO) + attacker.Nature.EFF_ATK_VALUE, ((attacker.Nature.PRO_ATK) * (1 + attacker.Nature.EFF_ATK_RATIO) + attacker.Nature.EFF_ATK_VALUE));//攻击伤害数据
             // Scaled by the target's damage-taken modifiers. For example, 100 with ratio 2000 and

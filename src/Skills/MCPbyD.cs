@@ -19,8 +19,7 @@ namespace MasterServerLib.Skills
 
         public Dictionary<string, object> MCPbyD_Value(IFieldObject attacker, IFieldObject target)
         {
-            Dictionary<string, object> Data = new Dictionary<string, object>();
-            Data = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
+            Dictionary<string, object> Data = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
             // The damage is derived from dodge, not attack.
             double atkdamage = (attacker.Nature.PRO_DODGE * (1 + attacker.Nature.EFF_DODGE_RATIO) + attacker.Nature.EFF_DODGE_VALUE + (attacker.Nature.PRO_DODGE * (1 + attacker.Nature.EFF_DODGE_RATIO) + attacker.Nature.EFF_DODGE_VALUE));//攻击伤害数据
             // For example, 200 with damage-taken ratio 5000 and value 0 gives 300.

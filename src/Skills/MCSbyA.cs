@@ -13,15 +13,13 @@ namespace MasterServerLib.Skills
     {
         public Dictionary<string, object> Damage(IFieldObject attacker, IFieldObject target, ISkill skill, int levelFirst, int levelLast, double ratio)
         {
-            Dictionary<string, object> Data = new Dictionary<string, object>();
-            Data = MCSbyA_Value(attacker, target, levelLast);
+            Dictionary<string, object> Data = MCSbyA_Value(attacker, target, levelLast);
             return Data;
         }
 
         public Dictionary<string, object> MCSbyA_Value(IFieldObject attacker, IFieldObject target, int levelLast)
         {
-            Dictionary<string, object> Data = new Dictionary<string, object>();
-            Data = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
+            Dictionary<string, object> Data = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
             int ATKCAL_DAMAGE = (int)Data["atkCAL_DAMAGE"];
             int PURECAL_DAMAGE = (int)Data["pureCAL_DAMAGE"];
             double atkrate = 1;//普攻系数

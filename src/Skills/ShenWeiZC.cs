@@ -10,17 +10,14 @@ namespace MasterServerLib.Skills {
  public class ShenWeiZC : DefaultSkill,ISkillWrapper {
    public  Dictionary<string, object> Damage(IFieldObject attacker, IFieldObject target, ISkill skill, int levelFirst, int levelLast, double ratio){
 	target.AddBuff("LiuXue", attacker, target, skill, levelFirst, levelLast, ratio);
-	Dictionary<string, object> result = new Dictionary<string, object>();
 
      int level_avg = (levelFirst + levelLast) / 2;
-     result = BanYueGuangDun_Damage_Value(attacker, target, skill, level_avg);
+     Dictionary<string, object> result = BanYueGuangDun_Damage_Value(attacker, target, skill, level_avg);
 	return result;
    }
 
    public  Dictionary<string, object> BanYueGuangDun_Damage_Value(IFieldObject attacker, IFieldObject target, ISkill skill, int level) {
-	Dictionary<string, object> result = new Dictionary<string, object>();
-
-	result = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
+	Dictionary<string, object> result = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
 	int atkCAL_DAMAGE = (int)(result["atkCAL_DAMAGE"]);
 	int pureCAL_DAMAGE = (int)(result["pureCAL_DAMAGE"]);
 
@@ -29,8 +26,7 @@ namespace MasterServerLib.Skills {
 
 	//技能等级系数
     double levelCoefficient1 = skill.DamageParam;
-    double skillLevelCoefficient = 0;
-    skillLevelCoefficient = levelCoefficient1 * (0.31764 * (0.3 * Math.Pow(level, 2.85) + 50 * level) + 300) / 1000;
+    double skillLevelCoefficient = levelCoefficient1 * (0.31764 * (0.3 * Math.Pow(level, 2.85) + 50 * level) + 300) / 1000;
     double calDamage = (atkCAL_DAMAGE * kAtk) + (pureCAL_DAMAGE * kPure) + skillLevelCoefficient;
 	calDamage = calDamage * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000d) - target.Nature.EFF_DDAMAGE_VALUE;
 	calDamage = Math.Floor(calDamage);
