@@ -100,14 +100,14 @@ namespace MasterServerLibUtil
             int[][] results = new int[3][];
             // A non-zero Prop_n keeps that slot unrolled, so the caller can hold an attribute
             // while refining the rest.
-            int[] Doubling = new int[3] { 0, 0, 0 };
-            if (Prop_1 != 0) Doubling[0] = Prop_1;
-            if (Prop_2 != 0) Doubling[1] = Prop_2;
-            if (Prop_3 != 0) Doubling[2] = Prop_3;
+            int[] keptProps = new int[3] { 0, 0, 0 };
+            if (Prop_1 != 0) keptProps[0] = Prop_1;
+            if (Prop_2 != 0) keptProps[1] = Prop_2;
+            if (Prop_3 != 0) keptProps[2] = Prop_3;
             for (int k = 0; k < 3; k++)
             {
                 double s1 = 0;
-                if (Doubling[k] != 0)
+                if (keptProps[k] != 0)
                     results[k] = new int[2];
                 else
                 {

@@ -20,8 +20,6 @@ namespace MasterServerLib.Skills
         public Dictionary<string, object> MCRHbyD_Value(IFieldObject attacker, IFieldObject target, int levelLast)
         {
             Dictionary<string, object> Data = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
-            int ATKCAL_DAMAGE = (int)Data["atkCAL_DAMAGE"];
-            int PURECAL_DAMAGE = (int)Data["pureCAL_DAMAGE"];
             // Effective defence = base * (1 + ratio) + flat.
             double result = attacker.Nature.PRO_DEF * (1 + attacker.Nature.EFF_DEF_RATIO) + attacker.Nature.EFF_DEF_VALUE + (attacker.Nature.PRO_DEF * (1 + attacker.Nature.EFF_DEF_RATIO) + attacker.Nature.EFF_DEF_VALUE);//攻击伤害数据
             result = result * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000d) - target.Nature.EFF_DDAMAGE_VALUE;

@@ -20,8 +20,6 @@ namespace MasterServerLib.Skills
         public Dictionary<string, object> MCRHbyH_Value(IFieldObject attacker, IFieldObject target, int levelLast)
         {
             Dictionary<string, object> Data = IntegrationManager.SCP_BATTLE_DAMAGE(attacker, target, true, true);
-            int ATKCAL_DAMAGE = (int)Data["atkCAL_DAMAGE"];
-            int PURECAL_DAMAGE = (int)Data["pureCAL_DAMAGE"];
             double result = attacker.Nature.PRO_MAX_HP;//攻击伤害数据
             // For example, max HP 1000 with a reduction ratio of 3000 and value 0 gives 700.
             result = result * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000d) - target.Nature.EFF_DDAMAGE_VALUE;
