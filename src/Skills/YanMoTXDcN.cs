@@ -20,12 +20,12 @@ namespace MasterServerLib.Skills {
 	int atkCAL_DAMAGE = (int)(result["atkCAL_DAMAGE"]);
 
     double kAtk = skill.AtkParam;
-    double kPure = skill.DamageParam;
+    double damageParam = skill.DamageParam;
 
 	//技能等级系数
 	//公式：技能伤害参数 * (0.03 * (0.001 * POW(三维技能等级 , 4.55) + 200 * 三维技能等级) + 2)
-    double skillLevelCoefficient = kPure * (0.03 * (0.001 * Math.Pow(level, 4.55) + 200 * level) + 2);
-    skillLevelCoefficient = Math.Max(skillLevelCoefficient, level + kPure);
+    double skillLevelCoefficient = damageParam * (0.03 * (0.001 * Math.Pow(level, 4.55) + 200 * level) + 2);
+    skillLevelCoefficient = Math.Max(skillLevelCoefficient, level + damageParam);
     double calDamage = (atkCAL_DAMAGE * kAtk) + skillLevelCoefficient;
 	calDamage = calDamage * (1 - target.Nature.EFF_DDAMAGE_RATIO / 10000d) - target.Nature.EFF_DDAMAGE_VALUE;
 	calDamage = Math.Floor(calDamage);
