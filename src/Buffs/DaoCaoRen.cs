@@ -25,9 +25,9 @@ namespace MasterServerLib.Buffs
                 targetList=owner.GetFieldObjectInRange(owner.Position, (float)buff.Split_Tick, TYPE.怪物, -1,5);
                 for (int i = 0; i < targetList.Count;i++ )
                 {
-                    IFieldObject _tmp = targetList[i];
-                    if (_tmp.Nature.CAL_HP > 0)
-                        _tmp.SetEnemy(owner.type, owner.Instance_id);
+                    IFieldObject monster = targetList[i];
+                    if (monster.Nature.CAL_HP > 0)
+                        monster.SetEnemy(owner.type, owner.Instance_id);
                 }
             }
             else
@@ -49,9 +49,9 @@ namespace MasterServerLib.Buffs
             // they moved away.
             for(int i=0;i<targetList.Count;i++)
             {
-                IFieldObject _tmp = targetList[i];
-                if (_tmp.Nature.CAL_HP > 0)
-                    _tmp.SetEnemy(owner.Owner.type, owner.Owner.Instance_id);
+                IFieldObject monster = targetList[i];
+                if (monster.Nature.CAL_HP > 0)
+                    monster.SetEnemy(owner.Owner.type, owner.Owner.Instance_id);
             }
             owner.SetLife(0);
         }
