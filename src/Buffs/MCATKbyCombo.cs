@@ -16,12 +16,12 @@ namespace MasterServerLib.Buffs
             switch (name)
             {
                 case "onNormalHitting":
-                    MakeBuff();
+                    AbyC();
                     break;
             }
         }
 
-        public void MakeBuff()
+        public void AbyC()
         {
             // Sets the skill id in the buff's memory before casting, so the cast uses this
             // effect's skill.
